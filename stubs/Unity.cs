@@ -107,8 +107,16 @@ namespace UnityEngine
 			this.z = z;
 		}
 
-		public float magnitude { get { return (float)Math.Sqrt(x * x + y * y + z * z); } }
-		public Vector3 normalized { get { return new Vector3(x / magnitude, y / magnitude, z / magnitude); } }
+		public float magnitude { get { return (float)Math.Sqrt(Dot(this, this)); } }
+
+		public Vector3 normalized
+		{
+			get
+			{
+				float length = magnitude;
+				return new Vector3(x / length, y / length, z / length);
+			}
+		}
 
 		public static float Dot(Vector3 a, Vector3 b)
 		{
